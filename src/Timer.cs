@@ -31,8 +31,7 @@ public class Timer : MonoBehaviour
         if (!finished)
         {
             time -= Time.deltaTime;
-            float newTime = time;
-            timer.text = "" + newTime.ToString("000");
+            timer.text = time.ToString("000");
         }
 
 
